@@ -76,7 +76,7 @@ namespace PocketLab
             // 
             // tmFFT
             // 
-            this.tmFFT.Tick += new System.EventHandler(this.timer1_Tick);
+            this.tmFFT.Tick += new System.EventHandler(this.tmFFT_Tick);
             // 
             // groupBox1
             // 

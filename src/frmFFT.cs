@@ -67,8 +67,8 @@ namespace PocketLab
             // multiplied by the array's default 0.
             cboWindow.SelectedIndex = 0;  //默认选择矩形窗
             //默认显示A通道频谱图
-            tmFFT.Interval = 300;   //timer1控件间隔300ms计算一次
-            tmFFT.Enabled = true;   //开启timer1计时器
+            tmFFT.Interval = 300;   //tmFFT控件间隔300ms计算一次
+            tmFFT.Enabled = true;   //开启tmFFT计时器
             mParent.RunState[3]=1;
             InitLanguage();
         }
@@ -340,7 +340,7 @@ namespace PocketLab
 
         #region 事件方法
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void tmFFT_Tick(object sender, EventArgs e)
         {
             // The timer stops itself once the oscilloscope stops. Activating the window enables it
             // again.
