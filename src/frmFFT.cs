@@ -283,16 +283,16 @@ namespace PocketLab
             int halfN = N / 2;
             complex[] output = new complex[N];
             
-            double[] signa = new double[halfN]; 
+            double[] evenSignal = new double[halfN]; 
             for (int i = 0; i < halfN; i++)
-                signa[i] = input[2 * i];//对偶数进行快速傅里叶变换
-            complex[] G = dft(signa, halfN);
+                evenSignal[i] = input[2 * i];//对偶数进行快速傅里叶变换
+            complex[] G = dft(evenSignal, halfN);
             
             //odd
-            double[] signaa = new double[halfN];
+            double[] oddSignal = new double[halfN];
             for (int i = 0; i < halfN; i++)
-                signaa[i] = input[2 * i + 1];//对奇数进行快速傅里叶变换
-            complex[] Gg = dft(signaa, halfN);
+                oddSignal[i] = input[2 * i + 1];//对奇数进行快速傅里叶变换
+            complex[] H = dft(oddSignal, halfN);
             complex ww = omega(n);
             complex[] P = new complex[n];
             for (int j = 0; j < n; j++)
@@ -301,7 +301,7 @@ namespace PocketLab
             }
             for (int j = 0; j < halfN; j++)
             {
-                complex temp = complex.commul(Gg[j], P[j]);
+                complex temp = complex.commul(H[j], P[j]);
                 output[j] = complex.comsum(G[j], temp);
                 output[j].a = Math.Round(output[j].a, 2);
                 output[j].b = Math.Round(output[j].b, 2);
