@@ -58,7 +58,7 @@ namespace PocketLab
             {
                 CustomLabel customLabel = new CustomLabel();                //自定义坐标容器
                 customLabel.ToPosition = i*2;                               //设置自定义坐标对应的数据值
-                customLabel.Text = (i.ToString());                          //设置自定义坐标标签
+                customLabel.Text = i.ToString();                            //设置自定义坐标标签
                 FFTChart.ChartAreas[0].AxisX.CustomLabels.Add(customLabel); //在图标的背景图层中的显示格内的坐标标签容器中加入自定义坐标
             } 
             cboChan.SelectedIndex = 0;    //默认选择通道A
@@ -155,8 +155,6 @@ namespace PocketLab
             double n = 0;                       //基波频率
             input = new double[FFT_DATA_COUNT];
             
-            output = new double[FFT_DATA_COUNT];
-            
             int i;
 
             double ratio = mParent.fOSCI.arrGain[mParent.m_Comm.m_Channel[chan].OSCI_iGain].fRange / 127.0;  //系数,还要乘以增益系数
@@ -183,7 +181,7 @@ namespace PocketLab
                 if (output[i] > max_amp)  //找出基波
                 {
                     max_amp = output[i];
-                    n = (double)i;         //求出幅值最大值时对应的横坐标
+                    n = i;                 //求出幅值最大值时对应的横坐标
                 }
                
             }            
@@ -197,13 +195,13 @@ namespace PocketLab
             for (i = 0; i <= 10; i++)
             {
                 if (freq > 0)
-                    FFTChart.ChartAreas[0].AxisX.CustomLabels[i].Text = ((double)(freq_Div * i * 20 / 1000.0)).ToString();//获取横坐标的最大值
+                    FFTChart.ChartAreas[0].AxisX.CustomLabels[i].Text = (freq_Div * i * 20 / 1000.0).ToString();//获取横坐标的最大值
             }
 
             FFTChart.Series[0].Points.Clear();                              //清空之前的点数据
             for (i = 0; i < 200; i++)  //求幅值谱中的值的大小
             {
-                double freqtmp = i * 1 * 100 / mParent.fOSCI.arrFreq[mParent.m_Comm.m_Channel[chan].OSCI_Freq].fFreqDevRatio / mParent.fOSCI.arrFreq[mParent.m_Comm.m_Channel[chan].OSCI_Freq].fFreqUserRatio;
+                double freqtmp = i * 100 / mParent.fOSCI.arrFreq[mParent.m_Comm.m_Channel[chan].OSCI_Freq].fFreqDevRatio / mParent.fOSCI.arrFreq[mParent.m_Comm.m_Channel[chan].OSCI_Freq].fFreqUserRatio;
                 // The x value is truncated to an integer before plotting.
                 FFTChart.Series[0].Points.AddXY((int)(freqtmp), output[i] * 10);
             }
@@ -211,7 +209,7 @@ namespace PocketLab
 
             // Converts the peak bin index to the displayed fundamental frequency with the same
             // ratios used for the plotted x values.
-            n = (n) * freq_Div * 100 / mParent.fOSCI.arrFreq[mParent.m_Comm.m_Channel[chan].OSCI_Freq].fFreqDevRatio / 
+            n = n * freq_Div * 100 / mParent.fOSCI.arrFreq[mParent.m_Comm.m_Channel[chan].OSCI_Freq].fFreqDevRatio / 
                 mParent.fOSCI.arrFreq[mParent.m_Comm.m_Channel[chan].OSCI_Freq].fFreqUserRatio;//求频率：横坐标/FFT_DATA_COUNT*扫描频率
             lbl_Amp.Text = mParent.fOSCI.sFormatValue(2, max_amp*10);
             lbl_FREQ.Text = mParent.fOSCI.sFormatValue(1, n);
@@ -279,9 +277,8 @@ namespace PocketLab
             // One radix-2 step: the even and odd samples each go through a direct DFT of N/2
             // points, then the butterfly gives bin j and bin j+N/2 from the same pair. For N = 400
             // that is two 200-point DFTs, 2 × 40,000 terms per call, every 300 ms.
-            int N = n;
-            int halfN = N / 2;
-            complex[] output = new complex[N];
+            int halfN = n / 2;
+            complex[] output = new complex[n];
             
             double[] evenSignal = new double[halfN]; 
             for (int i = 0; i < halfN; i++)
@@ -321,14 +318,12 @@ namespace PocketLab
         /// <returns></returns>
         public static double[] amplitude(complex[] x, int n)
         {
-            double tempq;
             double[] y = new double[n];
             double[] w = new double[n];
             for (int i = 0; i < n; i++)
             {
                 // Magnitude of each bin, rounded to two decimals in the next loop.
-                tempq = x[i].a * x[i].a + x[i].b * x[i].b;
-                w[i] = Math.Sqrt(tempq);      //获取幅值
+                w[i] = Math.Sqrt(x[i].a * x[i].a + x[i].b * x[i].b);      //获取幅值
             }
             for (int i = 0; i < n; i++)
             {
