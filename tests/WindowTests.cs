@@ -14,12 +14,12 @@ namespace PocketLab.Tests
     /// <summary>
     /// 按用户的操作方式驱动主界面、示波器和频谱分析界面；设备库替身从测试写的信号文件采样
     /// </summary>
-    public class JobTests : IDisposable
+    public class WindowTests : IDisposable
     {
         private readonly string sSignal = Path.GetTempFileName();
         private readonly frmMain fMain = new frmMain();
 
-        public JobTests()
+        public WindowTests()
         {
             Environment.SetEnvironmentVariable("OSCI_SIGNAL", sSignal);
             fMain.Show();
